@@ -1,7 +1,3 @@
-using ChurchMemberApp.MVVM.Models;
-using ChurchMemberApp.Services;
-using SQLite;
-
 using System;
 
 using Xamarin.Forms;

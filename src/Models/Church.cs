@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace ChurchMemberApp.Models
+{
+    public class Church
+    {
+        public string name { get; set; }
+        public List<About> abouts { get; set; }
+    }
+}
