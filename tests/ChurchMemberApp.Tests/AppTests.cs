@@ -67,7 +67,9 @@ namespace ChurchMemberApp.Tests
         public void GetStartedLeavesSelectChurchPageAsTheOnlyPage()
         {
             var app = new App();
-            ((IButtonController)Assert.IsType<OnboardPage>(app.MainPage).FindByName<Button>("start")).SendClicked();
+            var start = Assert.IsType<OnboardPage>(app.MainPage).FindByName<Button>("start");
+            Assert.Same(app.Resources["OnboardBtn"], start.Style);
+            ((IButtonController)start).SendClicked();
             Assert.IsType<SelectChurchPage>(Assert.Single(Assert.IsType<NavigationPage>(app.MainPage).Navigation.NavigationStack));
         }
 
