@@ -1,7 +1,6 @@
 // Stand-in for the phone platform's services that Xamarin.Forms asks for: one thread, no native views,
 // and an isolated store in a folder under the temp directory.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
