@@ -8,7 +8,7 @@ namespace Lottie.Forms
 {
     public enum AnimationSource { AssetOrBundle, Url }
 
-    public enum RepeatMode { Restart, Reverse }
+    public enum RepeatMode { Restart }
 
     public class AnimationView : View
     {
